@@ -5,6 +5,8 @@ using NullRenderUI;
 using Xunit;
 
 public class UIPluginTests {
+	const string SavedF9 = "<Plugin Type=\"NullRender\" HotKey=\"F9\" />";
+
 	static IUIControl CreateControl() {
 		IUIPlugIn plugin = new UIPlugin();
 		return (IUIControl)plugin.CreateUIControl();
@@ -26,19 +28,19 @@ public class UIPluginTests {
 	[Fact]
 	public void SavedConfigLoadsBackUnchanged() {
 		IUIControl control = CreateControl();
-		control.Config = "<Plugin Type=\"NullRender\" HotKey=\"F9\" />";
+		control.Config = SavedF9;
 
-		Assert.Equal("<Plugin Type=\"NullRender\" HotKey=\"F9\" />", control.Config);
+		Assert.Equal(SavedF9, control.Config);
 	}
 
 	[Fact]
 	public void UnreadableConfigKeepsTheHotKeyAndAMissingHotKeyClearsIt() {
 		IUIControl control = CreateControl();
-		control.Config = "<Plugin Type=\"NullRender\" HotKey=\"F9\" />";
+		control.Config = SavedF9;
 
 		foreach(string unreadable in new string[] { "<Plugin HotKey=\"F2\"", "", null }) {
 			control.Config = unreadable;
-			Assert.Equal("<Plugin Type=\"NullRender\" HotKey=\"F9\" />", control.Config);
+			Assert.Equal(SavedF9, control.Config);
 		}
 
 		control.Config = "<Plugin Type=\"NullRender\" />";
